@@ -142,6 +142,11 @@ public class GameManager : MonoBehaviour {
 		Stage13.SetActive(false);
 		Stage14.SetActive(false);
 		Stage15.SetActive(false);
+		Stage16.SetActive(false);
+		Stage17.SetActive(false);
+		Stage18.SetActive(false);
+		Stage19.SetActive(false);
+		Stage20.SetActive(false);
 
 
 		// A value outside 1 to 20 leaves no stage active.
@@ -235,6 +240,7 @@ public class GameManager : MonoBehaviour {
 		Time.timeScale =1;
 
 		GamePanal.SetActive(true);
+		StartCoroutine(SwitchOffStartUpLights());
 	}
 	
 	/// <summary>

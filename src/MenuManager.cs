@@ -127,8 +127,9 @@ public class MenuManager : MonoBehaviour {
 
 		Heyzap.HZInterstitialAd.Fetch();
 
-		// Start removes and re-adds this same handler, so Awake plus Start leave one subscription
-		// per instance.
+		// The handler is static and removed before it is added, here and in Start, so one
+		// subscription stands on the AdMob instance however often the menu is entered.
+		admob.Admob.Instance().rewardedVideoEventHandler -= AdManager_rewardedVideoEventHandler;
 		admob.Admob.Instance().rewardedVideoEventHandler += AdManager_rewardedVideoEventHandler;
 		AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 		AppLovin.InitializeSdk();
@@ -142,7 +143,7 @@ public class MenuManager : MonoBehaviour {
 	/// <summary>
 	/// Only the onRewarded event grants coins; every other AdMob event is just logged.
 	/// </summary>
-	private void AdManager_rewardedVideoEventHandler(string eventName, string msg)
+	private static void AdManager_rewardedVideoEventHandler(string eventName, string msg)
 	{
 
 		if (eventName == AdmobEvent.onRewarded)
