@@ -149,12 +149,15 @@ public static class Example
 				line += " at " + o.transform.position;
 			if (o.transform.eulerAngles.ToString() != zero)
 				line += " turned " + o.transform.eulerAngles;
-			if (o.GetComponent<Animator>() != null && o.GetComponent<Animator>().playing != null)
-				line += " plays " + o.GetComponent<Animator>().playing;
-			if (o.GetComponent<Text>() != null)
-				line += " text \"" + o.GetComponent<Text>().text + "\"";
-			if (o.GetComponent<Image>() != null)
-				line += " fill " + o.GetComponent<Image>().fillAmount.ToString(CultureInfo.InvariantCulture);
+			Animator animator = o.GetComponent<Animator>();
+			Text text = o.GetComponent<Text>();
+			Image image = o.GetComponent<Image>();
+			if (animator != null && animator.playing != null)
+				line += " plays " + animator.playing;
+			if (text != null)
+				line += " text \"" + text.text + "\"";
+			if (image != null)
+				line += " fill " + image.fillAmount.ToString(CultureInfo.InvariantCulture);
 			Console.WriteLine("  " + line);
 		}
 		Console.WriteLine("PlayerPrefs " + string.Join(" ", Host.Prefs.Select(p => p.Key + "=" + p.Value)));
