@@ -179,6 +179,9 @@ public static class Example
 				Script<MenuManager>("MenuManager");
 				Script<MenuCarRotating>("AllCars");
 				Script<ThoraRotation>("Thora");
+				Hide(new[] { "StagesPanal", "StagesPanal2", "notAvailablePanel", "notAvailablePanel1" }
+					.Concat(Enumerable.Range(0, 20).Select(i => "carsspecs[" + i + "]"))
+					.Concat(Enumerable.Range(1, 19).SelectMany(i => new[] { "SkipLevels[" + i + "]", "SkipLevels2[" + i + "]" })));
 				break;
 			case 2:
 				Script<Loading>("Loading");
@@ -217,6 +220,17 @@ public static class Example
 		follow.rotationDamping = 3;
 		typeof(SmoothFollow).GetField("heightDamping", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(follow, 2f);
 		Script<TempCarShow>("TempCarShow");
+		Hide(new[] { "MainCamera", "SecondaryCamera2", "SecondaryCamera3", "SecondaryCamera4", "SecondaryCamera5", "Atishbazi2", "Atishbazi3", "Atishbazi4", "Atishbazi5" });
+	}
+
+	/// <summary>
+	/// Objects that the scripts switch on but never off at the start of their scene: the scene holds
+	/// them inactive.
+	/// </summary>
+	static void Hide(IEnumerable<string> names)
+	{
+		foreach (string name in names)
+			Objects[name].SetActive(false);
 	}
 
 	static GameObject Obj(string name)

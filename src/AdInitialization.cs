@@ -18,8 +18,7 @@ public class AdInitialization : MonoBehaviour {
 		// Resets the time scale, since the finish sequence leaves the game at half speed.
 		Time.timeScale = 1;
 
-        // Ads are set up only while the ADSUNLOCK key is 0 or unset; for any other value the scene
-        // also never advances to the next scene.
+        // Ads are set up only while the ADSUNLOCK key is 0 or unset.
         if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
         {
             // AdMob test mode is switched on before init so that the init and load calls below use
@@ -50,9 +49,9 @@ public class AdInitialization : MonoBehaviour {
             // The interstitial was only just requested, so it may not be ready yet; in that case
             // the StartApp splash is shown instead.
             ShowInterstitial();
-            // After 3 seconds loads scene index 1 in build order.
-            Invoke("LoadNextScene", 3);
         }
+        // After 3 seconds loads scene index 1 in build order.
+        Invoke("LoadNextScene", 3);
     }
 
     void ShowNextLevel()

@@ -279,13 +279,13 @@ public class GameManager : MonoBehaviour {
 		// seconds.
 		Time.timeScale =0.02f;
 		AudioListener.volume=0f;
-				// Shows a Unity Ads video when one is ready; otherwise the Heyzap interstitial is
-				// shown.
+				// Shows a Unity Ads video when one is ready; otherwise a preloaded AppLovin
+				// interstitial, and failing that the Heyzap interstitial.
 				if(Advertisement.IsReady())
 			{
 				Advertisement.Show();
 			}
-		else if (Advertisement.IsReady())
+		else if (AppLovin.HasPreloadedInterstitial())
 			{
 					AppLovin.ShowInterstitial();
 				

@@ -952,7 +952,7 @@ public class MenuManager : MonoBehaviour {
 			PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") + 1000);
 			return;
 		}
-		else if (Advertisement.IsReady()) {
+		else if (AppLovin.HasPreloadedInterstitial()) {
 
 			AppLovin.ShowInterstitial();
 			PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") + 1000);
@@ -1417,7 +1417,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1454,7 +1454,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1489,7 +1489,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1522,7 +1522,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1555,7 +1555,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1588,7 +1588,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1622,7 +1622,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1655,7 +1655,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1688,7 +1688,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1721,7 +1721,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1754,7 +1754,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1787,7 +1787,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1820,7 +1820,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			AppLovin.SetSdkKey("APPLOVIN_SDK_KEY");
 			AppLovin.InitializeSdk();
@@ -1853,7 +1853,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			if (PlayerPrefs.GetInt ("Mode") == 1) {
 				PlayerPrefs.SetInt ("L15", 1);
@@ -1883,7 +1883,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			if (PlayerPrefs.GetInt ("Mode") == 1) {
 				PlayerPrefs.SetInt ("L16", 1);
@@ -1913,7 +1913,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			if (PlayerPrefs.GetInt ("Mode") == 1) {
 				PlayerPrefs.SetInt ("L17", 1);
@@ -1943,7 +1943,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			if (PlayerPrefs.GetInt ("Mode") == 1) {
 				PlayerPrefs.SetInt ("L18", 1);
@@ -1973,7 +1973,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			if (PlayerPrefs.GetInt ("Mode") == 1) {
 				PlayerPrefs.SetInt ("L19", 1);
@@ -2003,7 +2003,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			return;
 
-		} else if (Advertisement.IsReady()) {
+		} else if (AppLovin.HasPreloadedInterstitial()) {
 			AppLovin.ShowInterstitial();
 			if (PlayerPrefs.GetInt ("Mode") == 1) {
 				PlayerPrefs.SetInt ("L20", 1);

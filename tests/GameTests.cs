@@ -91,13 +91,16 @@ public class GameTests
 	}
 
 	[Fact]
-	public void SplashWithAdsUnlockedSetsUpNoAdsAndStays()
+	public void SplashWithAdsUnlockedSetsUpNoAdsAndStillLoadsTheMenuAfterThreeSeconds()
 	{
 		PlayerPrefs.SetInt("ADSUNLOCK", 1);
 		Example.Start(0);
-		Run("wait 4");
-		Assert.DoesNotContain("AdMob", output.ToString());
-		Assert.DoesNotContain("scene 1", output.ToString());
+		Run("wait 2.9");
+		string printed = Printed();
+		Assert.DoesNotContain("shown", printed);
+		Assert.DoesNotContain("scene 1", printed);
+		Run("wait 0.2");
+		Assert.Contains("scene 1", Printed());
 	}
 
 	[Fact]
@@ -132,6 +135,7 @@ public class GameTests
 			PlayerPrefs.SetInt(key, 1);
 		Example.Start(1);
 		Assert.Equal("2500", TextOf("TotalCoins"));
+		Assert.False(Active("StagesPanal") || Active("StagesPanal2"));
 		Assert.False(Active("Lock2") || Active("Lock3") || Active("Lock4") || Active("Lock3A"));
 		Assert.True(Active("Lock5") && Active("Lock2A") && Active("Lock4A"));
 		Assert.False(Active("SkipLevels[2]"));
@@ -222,18 +226,17 @@ public class GameTests
 	}
 
 	[Fact]
-	public void FreeCoinsFallBackToUnityAdsThenToTheNotAvailablePanel()
+	public void FreeCoinsFallBackToUnityAdsThenAppLovinThenToTheNotAvailablePanel()
 	{
-		Admob.NoFill = true;
 		Example.Start(1);
+		Printed();
+		Run("nofill", "tap FreeCoins", "tap FreeCoins", "tap FreeCoins");
+		Assert.Equal(new[] { "AdMob: rewarded video shown", "Unity Ads: video shown", "AppLovin: interstitial shown" }, Printed().Split('\n').Where(line => line.EndsWith(" shown")));
+		Assert.Equal(3000, PlayerPrefs.GetInt("Coins"));
+		Assert.False(Active("notAvailablePanel"));
 		Run("tap FreeCoins");
-		Assert.Equal(1000, PlayerPrefs.GetInt("Coins"));
-		Assert.Contains("Unity Ads: video shown", Printed());
-		Run("nofill");
-		Example.Start(1);
-		Run("tap BackNotAvailable", "tap FreeCoins");
 		Assert.True(Active("notAvailablePanel"));
-		Assert.Equal(1000, PlayerPrefs.GetInt("Coins"));
+		Assert.Equal(3000, PlayerPrefs.GetInt("Coins"));
 		Run("tap BackNotAvailable");
 		Assert.False(Active("notAvailablePanel"));
 	}
@@ -286,13 +289,18 @@ public class GameTests
 	}
 
 	[Fact]
-	public void SkippingAStageWithNoAdShowsTheNotAvailablePanel()
+	public void SkippingAStageFallsBackToAppLovinThenToTheNotAvailablePanel()
 	{
-		Run("nofill");
+		Advertisement.NoFill = true;
 		Example.Start(1);
-		Run("tap Impossible", "tap Backed", "tap SkipLevel5");
+		Printed();
+		Run("tap Impossible", "nofill", "tap SkipLevel5");
+		Assert.Equal(1, PlayerPrefs.GetInt("L5"));
+		Assert.Contains("AppLovin: interstitial shown", Printed());
+		Assert.False(Active("notAvailablePanel1"));
+		Run("tap SkipLevel6");
 		Assert.True(Active("notAvailablePanel1"));
-		Assert.Equal(0, PlayerPrefs.GetInt("L5"));
+		Assert.Equal(0, PlayerPrefs.GetInt("L6"));
 		Run("tap Backed");
 		Assert.False(Active("notAvailablePanel1"));
 	}
@@ -306,6 +314,7 @@ public class GameTests
 		AssertOnlyActive("Car", 5, 3);
 		AssertOnlyActive("Stage", 20, 17);
 		Assert.True(Active("StartUpCamera"));
+		Assert.False(Active("MainCamera"));
 		Run("wait 3.1");
 		Assert.True(Active("MainCamera"));
 		Assert.False(Active("StartUpCamera"));
@@ -333,11 +342,16 @@ public class GameTests
 	}
 
 	[Fact]
-	public void PauseShowsHeyzapWhenUnityAdsIsEmpty()
+	public void PauseFallsBackToAppLovinThenToHeyzap()
 	{
 		Advertisement.NoFill = true;
 		Example.Start(3);
+		Printed();
 		Run("tap Pause", "wait 1.1");
+		string printed = Printed();
+		Assert.Contains("AppLovin: interstitial shown", printed);
+		Assert.DoesNotContain("Heyzap", printed);
+		Run("tap Resume", "tap Pause", "wait 1.1");
 		Assert.Contains("Heyzap: interstitial shown", Printed());
 	}
 
@@ -362,6 +376,7 @@ public class GameTests
 		PlayerPrefs.SetInt("Coins", 500);
 		MenuManager.CheckStage = 3;
 		Example.Start(3);
+		Assert.False(Active("SecondaryCamera2") || Active("Atishbazi2"));
 		Run("trigger Finish");
 		Assert.Equal(1, PlayerPrefs.GetInt("L4"));
 		Assert.Equal(3000, PlayerPrefs.GetInt("Coins"));
@@ -471,7 +486,7 @@ public class GameTests
 		Transform car = Example.Objects["Car1"].transform;
 		car.position = new Vector3(5, 0, 5);
 		car.eulerAngles = new Vector3(0, 90, 0);
-		Run("wait 5");
+		Run("wait 8");
 		Transform camera = Example.Objects["MainCamera"].transform;
 		Assert.Equal(-5, camera.position.x, 2);
 		Assert.Equal(5, camera.position.y, 2);
