@@ -100,9 +100,10 @@ public class AdInitialization : MonoBehaviour {
     }
     public void func6()
     {
-        // Removes by the name "defaultNativeBanner", which none of the banners created in this
-        // class uses.
-        admob.Admob.Instance().removeNativeBanner("defaultNativeBanner");
+        // Removes the three native banners that func5 shows.
+        admob.Admob.Instance().removeNativeBanner("Native1");
+        admob.Admob.Instance().removeNativeBanner("Native2");
+        admob.Admob.Instance().removeNativeBanner("Native3");
     }
 
 

@@ -267,7 +267,7 @@ public class GameManager : MonoBehaviour {
 		PausePanal.SetActive(true);
 		CheckPause =1;
 		// The one-second wait in DoSlow uses scaled time, so it runs before the slowdown.
-		StartCoroutine (DoSlow());
+		StartCoroutine ("DoSlow");
 
 	}
 	
@@ -301,6 +301,7 @@ public class GameManager : MonoBehaviour {
 	
 	public void Resume()
 	{
+		StopCoroutine ("DoSlow");
 		admob.Admob.Instance().removeNativeBanner("Native1");
 		admob.Admob.Instance().removeBanner("Banner1");
 		admob.Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_LEFT,0,"Banner1");
@@ -339,9 +340,9 @@ public class GameManager : MonoBehaviour {
 		MenuManager.CheckStage++;
 
 		Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_ID", "YOUR_ADMOB_INTERSTITIAL_ID");
-		Admob.Instance().loadInterstitial();
 		Admob.Instance().removeBanner("Banner1");
 		Admob.Instance().showInterstitial();
+		Admob.Instance().loadInterstitial();
 		admob.Admob.Instance().showBannerRelative(new AdSize(300,250), AdPosition.MIDDLE_CENTER, 0, "Banner1");
 		
 		if(MenuManager.CheckStage <=20)
@@ -358,6 +359,7 @@ public class GameManager : MonoBehaviour {
 	{
 		// Needed so the Invoke delay below elapses in one real second.
 		Time.timeScale =1;
+		StopCoroutine ("DoSlow");
 	Invoke ("wait",1);
 		
 	}

@@ -771,6 +771,7 @@ public class MenuManager : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("L20") == 1) {
 			Lock20.SetActive (false);
 			SkipLevels [18].SetActive (false);
+			SkipLevels [19].SetActive (true);
 		}
 
 		//*****************2DStagesStart*****************************************************************************
@@ -917,6 +918,7 @@ public class MenuManager : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("2L20") == 1) {
 			Lock20A.SetActive (false);
 			SkipLevels2 [18].SetActive (false);
+			SkipLevels2 [19].SetActive (true);
 		}
 		//****************2DStageEnd********************************************************************************
 
@@ -1018,7 +1020,7 @@ public class MenuManager : MonoBehaviour {
 		Car2.SetActive (false);
 		Car1.SetActive (true);
 		LockButton.SetActive (false);
-		UnlockCoins.text	=	"1200";
+		UnlockCoins.text	=	"1800";
 		CheckCarSelection = 1;
 	}
 

@@ -106,6 +106,20 @@ namespace UnityEngine
 			Host.StartCoroutine(routine);
 		}
 
+		/// <summary>
+		/// Starts the named coroutine method; only a coroutine started this way can be stopped by name.
+		/// </summary>
+		public void StartCoroutine(string methodName)
+		{
+			MethodInfo method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			Host.StartCoroutine((IEnumerator)method.Invoke(this, null), this, methodName);
+		}
+
+		public void StopCoroutine(string methodName)
+		{
+			Host.StopCoroutine(this, methodName);
+		}
+
 		public void Invoke(string methodName, float time)
 		{
 			StartCoroutine(CallLater(methodName, time));
@@ -134,6 +148,8 @@ namespace UnityEngine
 			public IEnumerator steps;
 			public double until;
 			public int frame;
+			public MonoBehaviour owner;
+			public string name;
 		}
 
 		internal static readonly List<GameObject> scene = new List<GameObject>();
@@ -193,7 +209,7 @@ namespace UnityEngine
 				Call(script, "Update");
 			foreach (Routine routine in routines.ToList())
 			{
-				if (routine.frame < frame && routine.until <= time && !Step(routine))
+				if (routines.Contains(routine) && routine.frame < frame && routine.until <= time && !Step(routine))
 					routines.Remove(routine);
 			}
 			foreach (MonoBehaviour script in Live().Where(s => s.started))
@@ -207,11 +223,16 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StartCoroutine(IEnumerator steps)
+		internal static void StartCoroutine(IEnumerator steps, MonoBehaviour owner = null, string name = null)
 		{
-			Routine routine = new Routine { steps = steps };
+			Routine routine = new Routine { steps = steps, owner = owner, name = name };
 			if (Step(routine))
 				routines.Add(routine);
+		}
+
+		internal static void StopCoroutine(MonoBehaviour owner, string name)
+		{
+			routines.RemoveAll(routine => routine.owner == owner && routine.name == name);
 		}
 
 		internal static void Wake(GameObject o)

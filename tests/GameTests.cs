@@ -286,6 +286,10 @@ public class GameTests
 		Run("tap water2D", "tap SkipLevel5");
 		Assert.Equal(1, PlayerPrefs.GetInt("2L5"));
 		Assert.False(Active("Lock5A"));
+		Run("tap SkipLevel20");
+		Assert.True(Active("SkipLevels2[19]"));
+		Run("tap Impossible", "tap SkipLevel20");
+		Assert.True(Active("SkipLevels[19]"));
 	}
 
 	[Fact]
@@ -339,6 +343,9 @@ public class GameTests
 		Assert.Equal(0.5f, AudioListener.volume);
 		Assert.True(Active("GamePanal"));
 		Assert.False(Active("PausePanal"));
+		Run("tap Pause", "wait 0.5", "tap Resume", "wait 1");
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(0.5f, AudioListener.volume);
 	}
 
 	[Fact]
@@ -476,6 +483,9 @@ public class GameTests
 		Run("tap MainMenu", "wait 0.9");
 		Assert.DoesNotContain("scene 1", Printed());
 		Run("wait 0.2");
+		Assert.Contains("scene 1", Printed());
+		Example.Start(3);
+		Run("tap Pause", "wait 0.5", "tap MainMenu", "wait 1.1");
 		Assert.Contains("scene 1", Printed());
 	}
 
