@@ -111,8 +111,7 @@ namespace UnityEngine
 		/// </summary>
 		public void StartCoroutine(string methodName)
 		{
-			MethodInfo method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			Host.StartCoroutine((IEnumerator)method.Invoke(this, null), this, methodName);
+			Host.StartCoroutine((IEnumerator)Host.Call(this, methodName), this, methodName);
 		}
 
 		public void StopCoroutine(string methodName)
@@ -251,20 +250,21 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Calls a script's method by name, as the engine does; an exception is printed, as on
-		/// Unity's console, and the frame goes on.
+		/// Unity's console, and the frame goes on. Returns what the method returns.
 		/// </summary>
-		internal static void Call(MonoBehaviour script, string methodName, object value = null)
+		internal static object Call(MonoBehaviour script, string methodName, object value = null)
 		{
 			MethodInfo method = script.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (method == null)
-				return;
+				return null;
 			try
 			{
-				method.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
+				return method.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
 			}
 			catch (TargetInvocationException e)
 			{
 				Console.WriteLine(e.InnerException);
+				return null;
 			}
 		}
 
