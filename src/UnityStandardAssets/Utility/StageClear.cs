@@ -352,11 +352,11 @@ namespace UnityStandardAssets.Utility
 			CheckComplete = 1;
 			// Making every car kinematic freezes physics so nothing drifts or collides during the
 			// celebration.
-			Car1.GetComponent<Rigidbody> ().GetComponent<Rigidbody> ().isKinematic = true;
-			Car2.GetComponent<Rigidbody> ().GetComponent<Rigidbody> ().isKinematic = true;
-			Car3.GetComponent<Rigidbody> ().GetComponent<Rigidbody> ().isKinematic = true;
-			Car4.GetComponent<Rigidbody> ().GetComponent<Rigidbody> ().isKinematic = true;
-			Car5.GetComponent<Rigidbody> ().GetComponent<Rigidbody> ().isKinematic = true;
+			Car1.GetComponent<Rigidbody> ().isKinematic = true;
+			Car2.GetComponent<Rigidbody> ().isKinematic = true;
+			Car3.GetComponent<Rigidbody> ().isKinematic = true;
+			Car4.GetComponent<Rigidbody> ().isKinematic = true;
+			Car5.GetComponent<Rigidbody> ().isKinematic = true;
 			// Moves the end light 200 units away on each axis instead of disabling it.
 			EndLight.transform.position = new Vector3 (EndLight.transform.position.x + 200, EndLight.transform.position.y + 200, EndLight.transform.position.z + 200);
 			MainCamera.SetActive (false);
